@@ -1,0 +1,49 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public class HelpButton : MonoBehaviour {
+	public Texture2D normalTex;
+	public Texture2D hoverTex;
+	public float buttonWidth;
+	public float buttonHeight;
+	public float buttonX;
+	public float buttonY;
+	public bool mouseOver;
+	public virtual void  OnMouseEnter (){
+	}
+
+	/// <summary>
+	/// Pressing always loads scene 4.
+	/// </summary>
+	public virtual void  OnMouseDown (){
+		mouseOver = true;
+	Application.LoadLevel(4);
+	}
+	public virtual void  OnMouseUp (){
+		mouseOver = false;
+	}
+
+	public virtual void  Start (){
+		guiTexture.texture = normalTex;
+		// This places the button 0.6 widths right of centre, beside the fly button.
+		guiTexture.pixelInset = new Rect(buttonWidth*1.6f -buttonWidth, -buttonHeight*4, buttonWidth, buttonHeight);
+	}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		// Integer division happens before the float store, so 1024/9 gives 113.
+		buttonWidth = Screen.width/9;
+		buttonHeight = Screen.height/9;
+		if(!mouseOver){
+			guiTexture.texture = normalTex;
+			guiTexture.pixelInset = new Rect(buttonWidth*1.6f -buttonWidth, -buttonHeight*4, buttonWidth, buttonHeight);
+		}
+		else {
+			guiTexture.texture = hoverTex;
+			guiTexture.pixelInset = new Rect(buttonWidth*1.6f -buttonWidth, -buttonHeight*4, buttonWidth, buttonHeight);
+			}
+	}
+
+  public virtual void Main () {}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public class ReadoutRoll : MonoBehaviour {
+	public GUIText rollReadout;
+	
+	// Use this for initialization
+	public virtual void  Start (){
+	
+	}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		// A missing key shows as "0", because GetInt defaults to 0.
+		rollReadout.text = PlayerPrefs.GetInt("Roll").ToString();
+	}
+
+  public virtual void Main () {}
+}

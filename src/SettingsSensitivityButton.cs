@@ -1,0 +1,16 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public class SettingsSensitivityButton : MonoBehaviour {
+	public Texture2D normalTex;
+	public Texture2D hoverTex;
+/// <summary>
+/// Loads scene 6 on press. The two textures are never applied.
+/// </summary>
+public virtual void  OnMouseDown (){
+	Application.LoadLevel(6);
+	}
+
+  public virtual void Main () {}
+}
