@@ -1,7 +1,7 @@
 // Does the host's part of the Unity engine: sets the screen, hands the engine the level builder,
-// loads level 0, shows its first frame and feeds the game the input typed on standard input, one command a line, until the
-// input ends or the game quits. Commands: mouse X Y, down X Y, up, click X Y, touch PHASE X Y ...,
-// key NAME, frames N, show.
+// loads level 0, shows its first frame and feeds the game the input typed on standard input, one
+// command a line, until the input ends or the game quits. Commands: mouse X Y, down X Y, up,
+// click X Y, touch PHASE X Y ..., key NAME, frames N, show.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -34,17 +34,21 @@ public static class Program
             switch (w[0])
             {
                 case "mouse":
+                    Input.mousePosition = Point(w);
+                    break;
                 case "down":
-                    Input.mousePosition = new Vector3(Number(w[1]), Number(w[2]), 0);
-                    Input.mouseButton |= w[0] == "down";
+                    Input.mousePosition = Point(w);
+                    Input.mouseButton = true;
                     break;
                 case "up":
                     Input.mouseButton = false;
                     break;
                 case "click":
-                    Run("down " + w[1] + " " + w[2]);
-                    Run("up");
-                    return;
+                    Input.mousePosition = Point(w);
+                    Input.mouseButton = true;
+                    Engine.Frame();
+                    Input.mouseButton = false;
+                    break;
                 case "touch":
                     Touch[] touches = new Touch[(w.Length - 1) / 3];
                     for (int i = 0; i < touches.Length; i++)
@@ -73,6 +77,11 @@ public static class Program
             return;
         }
         Engine.Frame();
+    }
+
+    static Vector3 Point(string[] w)
+    {
+        return new Vector3(Number(w[1]), Number(w[2]), 0);
     }
 
     static float Number(string s)
