@@ -57,7 +57,7 @@ namespace UnityEngine
 
         static void Physics()
         {
-            foreach (GameObject o in objects.ToArray())
+            foreach (GameObject o in objects)
             {
                 Rigidbody body = o.GetComponent<Rigidbody>();
                 if (body == null) continue;
