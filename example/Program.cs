@@ -54,6 +54,7 @@ public static class Program
                     for (int i = 0; i < touches.Length; i++)
                     {
                         touches[i].phase = Enum.Parse<TouchPhase>(w[3 * i + 1], true);
+                        touches[i].fingerId = i;
                         touches[i].position = new Vector2(Number(w[3 * i + 2]), Number(w[3 * i + 3]));
                     }
                     Input.touches = touches;

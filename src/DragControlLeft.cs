@@ -13,6 +13,7 @@ public class DragControlLeft : MonoBehaviour {
     public double screenW ;
     public double screenH ;
     public int modeNumber;
+    public int fingerId;
 
     public virtual void Start () {
 
@@ -56,8 +57,8 @@ public class DragControlLeft : MonoBehaviour {
 	    {
 		    for (int i = 0; i < Input.touchCount; i++){
 
-		    // Any finger lifting anywhere recentres the knob, even one not on this control.
-		    if(Input.GetTouch(i).phase == TouchPhase.Ended ){
+		    // The finger that last moved the knob recentres it when it lifts, even off this control.
+		    if(Input.GetTouch(i).phase == TouchPhase.Ended && Input.GetTouch(i).fingerId == fingerId){
 		        var z = -1;
                 var tempPos = myLeftControl.transform.position;
                 tempPos.z = z;
@@ -79,6 +80,7 @@ public class DragControlLeft : MonoBehaviour {
 			    if(Input.GetTouch(i).phase == TouchPhase.Began ){
 			    }
 			    if(Input.GetTouch(i).phase == TouchPhase.Moved ){
+			        fingerId = Input.GetTouch(i).fingerId;
 		            // Offset from the base centre: with screenW 800, the centre is at x
 		            // 400-133-100=167 px, and a touch at 267 gives 100.
 		            controlLeftX = (float)(- ((screenW/2)-(screenW/6)-(screenW/8))+Input.GetTouch(i).position.x);

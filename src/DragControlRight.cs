@@ -14,6 +14,7 @@ public class DragControlRight : MonoBehaviour {
 	public double screenW;
 	public double screenH;
 	public int modeNumber;
+	public int fingerId;
 	// Use this for initialization
 	public virtual void  Start (){
 		controlRightX = 0;
@@ -44,10 +45,10 @@ public class DragControlRight : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		// Any touch that ends, even one outside the pad, recentres X. Y is zeroed only in mode 2.
+		// The finger that last moved the knob recentres X when it ends, even outside the pad. Y is zeroed only in mode 2.
 		if(Input.touches.Length > 0){
 			for(var i = 0; i < Input.touchCount; i ++){
-				if(Input.GetTouch(i).phase == TouchPhase.Ended){
+				if(Input.GetTouch(i).phase == TouchPhase.Ended && Input.GetTouch(i).fingerId == fingerId){
 					var depthM = -1;
 					Vector3 pos1 = myRightControl.transform.position; 
 					pos1.z = depthM; 
@@ -65,6 +66,7 @@ public class DragControlRight : MonoBehaviour {
 			// Only touches over this object's own GUITexture move the knob.
 			if(guiTexture.HitTest(Input.GetTouch(i).position)){
 					if(Input.GetTouch(i).phase == TouchPhase.Moved){
+						fingerId = Input.GetTouch(i).fingerId;
 						// Offsets are measured from the pad centre and scaled so a full pad width
 						// spans 200. For example, with screenW=800 the centre x is
 						// 400+133.3+100=633.3, and a touch at 733.3 gives 100.

@@ -23,9 +23,9 @@ public class SmoothLookAtClose : UnityEngine.MonoBehaviour {
             diffX = target.position.x - transform.position.x;
             diffZ = target.position.z - transform.position.z;
             dist = (int)UnityEngine.Mathf.Sqrt((float)(diffX * diffX + diffZ * diffZ));
-            // Distance is horizontal only and truncated to int. The check avoids integer division
-            // by zero, and 100 / 30 gives 3.
-            if (dist > 0) camera.fieldOfView = 100 / dist;
+            // Distance is horizontal only and truncated to int. The check avoids division by zero,
+            // and 100 / 30 gives 3.33.
+            if (dist > 0) camera.fieldOfView = 100f / dist;
         }
     }
     public void Start() {

@@ -56,6 +56,10 @@ public class FlightTests
         Assert.Equal(-100, DragControlLeft.controlLeftY);
         Play.Type("touch moved 277.33 332.8 moved 746.67 140.8");
         Assert.Equal(new[] { 50f, 100f, -50f, -50f }, Sticks(), new Near(0.01f));
+        Play.Type("touch ended 500 700 stationary 746.67 140.8");
+        Assert.Equal(new[] { 0f, 100f, -50f, -50f }, Sticks(), new Near(0.01f));
+        Play.Type("touch moved 277.33 332.8 ended 900 700");
+        Assert.Equal(new[] { 50f, 100f, 0f, 0f }, Sticks(), new Near(0.01f));
         Play.Type("touch ended 500 700");
         Assert.Equal(new[] { 0f, 100f, 0f, 0f }, Sticks(), new Near(0.01f));
         Assert.Equal(-179.2f, Play.Get<GUITexture>("left knob").pixelInset.y, 3);
@@ -63,7 +67,7 @@ public class FlightTests
         PlayerPrefs.SetInt("ModeNumber", 1);
         Play.Type("click 32 186");
         Assert.Equal(-100, DragControlRight.controlRightY);
-        Play.Type("touch moved 277.33 332.8 moved 746.67 140.8", "touch ended 500 700");
+        Play.Type("touch moved 277.33 332.8 moved 746.67 140.8", "touch ended 500 700 ended 900 700");
         Assert.Equal(new[] { 0f, 0f, 0f, -50f }, Sticks(), new Near(0.01f));
     }
 
@@ -121,10 +125,10 @@ public class FlightTests
         Assert.Equal(50, chase.fieldOfView);
         Play.Obj("apache").transform.position = new Vector3(0, 20, 30);
         Play.Type("frames 1");
-        Assert.Equal(3, chase.fieldOfView);
+        Assert.Equal(100f / 32, chase.fieldOfView);
         Play.Obj("apache").transform.position = new Vector3(0.5f, 20, -2);
         Play.Type("frames 1");
-        Assert.Equal(3, chase.fieldOfView);
+        Assert.Equal(100f / 32, chase.fieldOfView);
     }
 
     [Fact]

@@ -16,7 +16,7 @@ namespace UnityEngine
         public static int width, height;
     }
 
-    public enum TouchPhase { Began, Moved, Ended }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
 
     public enum KeyCode { Escape }
 
@@ -24,6 +24,7 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
+        public int fingerId;
     }
 
     // touches and keysDown hold one frame's input; the engine clears them after the frame.
