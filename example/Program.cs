@@ -50,6 +50,7 @@ public static class Program
                     Input.mouseButton = false;
                     break;
                 case "touch":
+                    if ((w.Length - 1) % 3 != 0) throw new FormatException();
                     Touch[] touches = new Touch[(w.Length - 1) / 3];
                     for (int i = 0; i < touches.Length; i++)
                     {
