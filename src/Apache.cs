@@ -94,12 +94,9 @@ public class Apache : MonoBehaviour
         }
 		
 		// Rotors turn 55 degrees per physics step, whatever the throttle.
-		float n = rotor.transform.localEulerAngles.z+55;
-		Vector3 v = rotor.transform.localEulerAngles; v.z = n; rotor.transform.localEulerAngles = v;
-		float n2 = rotorblades.transform.localEulerAngles.y-55;
-		Vector3 v2 = rotorblades.transform.localEulerAngles; v2.y = n2; rotorblades.transform.localEulerAngles = v2;
-		float n3 = tailrotor.transform.localEulerAngles.x-55;
-		Vector3 v3 = tailrotor.transform.localEulerAngles; v3.x = n3; tailrotor.transform.localEulerAngles = v3;
+		Vector3 rotorAngles = rotor.transform.localEulerAngles; rotorAngles.z += 55; rotor.transform.localEulerAngles = rotorAngles;
+		Vector3 bladesAngles = rotorblades.transform.localEulerAngles; bladesAngles.y -= 55; rotorblades.transform.localEulerAngles = bladesAngles;
+		Vector3 tailAngles = tailrotor.transform.localEulerAngles; tailAngles.x -= 55; tailrotor.transform.localEulerAngles = tailAngles;
 		
 		// This is a fixed world-space force, so it does not scale with mass.
 		GetComponent<Rigidbody>().AddForce(Vector3.down * 200000);

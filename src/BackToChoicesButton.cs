@@ -33,9 +33,8 @@ public class BackToChoicesButton : MonoBehaviour {
     
     public virtual void Start() //called as soon as the Projection gets started
     {
-        var z = 2;
         var tempPos = guiTexture.transform.position;
-        tempPos.z = z;
+        tempPos.z = 2;
         guiTexture.transform.position = tempPos;
         
         guiTexture.texture = normalTex; //Change ButtonExample to normal state on Start

@@ -141,16 +141,13 @@ public class Blackhawk : MonoBehaviour
         // The rotors turn a fixed 55 degrees per physics step, so their visible speed follows the
         // fixed timestep, not the throttle.
         var rotorAngles = rotor.transform.localEulerAngles;
-        var rotorZ = rotorAngles.z + 55;
-        rotorAngles.z = rotorZ;
+        rotorAngles.z += 55;
         rotor.transform.localEulerAngles = rotorAngles;
         var bladesAngles = rotorblades.transform.localEulerAngles;
-        var bladesY = bladesAngles.y - 55;
-        bladesAngles.y = bladesY;
+        bladesAngles.y -= 55;
         rotorblades.transform.localEulerAngles = bladesAngles;
         var tailAngles = tailrotor.transform.localEulerAngles;
-        var tailX = tailAngles.x - 55;
-        tailAngles.x = tailX;
+        tailAngles.x -= 55;
         tailrotor.transform.localEulerAngles = tailAngles;
         // This is a constant world-space downward force. The other two forces are local lift: one
         // grows with speed and one with throttle, for example throttle 10 gives 60000.

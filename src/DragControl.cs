@@ -28,15 +28,11 @@ public class DragControl : MonoBehaviour
     {
         // The pad goes to z -2 and the left control to z -1, so the two GUI elements always layer
         // in the same order.
-        int ownDepth = -2;
         Vector3 ownPosition = transform.position;
-        float ownZ = ownDepth;
-        ownPosition.z = ownZ;
+        ownPosition.z = -2;
         transform.position = ownPosition;
-        int controlDepth = -1;
         Vector3 controlPosition = myLeftControl.transform.position;
-        float controlZ = controlDepth;
-        controlPosition.z = controlZ;
+        controlPosition.z = -1;
         myLeftControl.transform.position = controlPosition;
     }
 

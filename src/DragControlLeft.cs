@@ -20,14 +20,12 @@ public class DragControlLeft : MonoBehaviour {
         controlLeftX = 0 ;
 
         // Pushes this object back so the knob at z -1 draws in front of it.
-        var z = -10;
         var tempPos = transform.position;
-        tempPos.z = z;
+        tempPos.z = -10;
         transform.position = tempPos;
         
-        z = -1;
         tempPos = myLeftControl.transform.position;
-        tempPos.z = z;
+        tempPos.z = -1;
         myLeftControl.transform.position = tempPos;
 
         screenW = (double)Screen.width ;
@@ -59,9 +57,8 @@ public class DragControlLeft : MonoBehaviour {
 
 		    // The finger that last moved the knob recentres it when it lifts, even off this control.
 		    if(Input.GetTouch(i).phase == TouchPhase.Ended && Input.GetTouch(i).fingerId == fingerId){
-		        var z = -1;
                 var tempPos = myLeftControl.transform.position;
-                tempPos.z = z;
+                tempPos.z = -1;
                 myLeftControl.transform.position = tempPos;
 			    controlLeftX = 0 ;
 			    if (modeNumber == 1)
@@ -93,9 +90,8 @@ public class DragControlLeft : MonoBehaviour {
                     // Moves the knob by the same pixel offset as the touch so it follows the
                     // finger.
                     myLeftControl.guiTexture.pixelInset = new Rect ((float)((0-(float)screenW/6-(float)screenW/4)+((Input.GetTouch(i).position.x)-((screenW/2)-(screenW/6)-(screenW/8)))), (float)((0-(float)screenH/2.5f)+((Input.GetTouch(i).position.y)-((screenH/2)+(screenW/8)-(screenH/2.5f)))), (float)screenW/4, (float)screenW/4);
-                var z = -1;
                 var tempPos = myLeftControl.transform.position;
-                tempPos.z = z;
+                tempPos.z = -1;
                 myLeftControl.transform.position = tempPos;
 			    }
 		    }

@@ -28,15 +28,11 @@ public class DragControlLeft_old : MonoBehaviour
 
     public virtual void Start()
     {
-        int ownDepth = -10;
         Vector3 ownPosition = transform.position;
-        float ownZ = ownDepth;
-        ownPosition.z = ownZ;
+        ownPosition.z = -10;
         transform.position = ownPosition;
-        int controlDepth = -1;
         Vector3 controlPosition = myLeftControl.transform.position;
-        float controlZ = controlDepth;
-        controlPosition.z = controlZ;
+        controlPosition.z = -1;
         myLeftControl.transform.position = controlPosition;
         // 200x200 resting rect. An inset x of -375 matches a control X of 0, since -500 + 125 =
         // -375.
@@ -60,10 +56,8 @@ public class DragControlLeft_old : MonoBehaviour
                         // The knob follows the finger. The inset stays -375 + controlLeftX by -200
                         // + controlLeftY, matching the release rect.
                         myLeftControl.guiTexture.pixelInset = new Rect(-500 + Input.GetTouch(touchIndex).position.x, -325 + Input.GetTouch(touchIndex).position.y, 200, 200);
-                        int movedDepth = -1;
                         Vector3 movedPosition = myLeftControl.transform.position;
-                        float movedZ = movedDepth;
-                        movedPosition.z = movedZ;
+                        movedPosition.z = -1;
                         myLeftControl.transform.position = movedPosition;
                     }
                     // On release X springs back to centre, but Y and the knob height are kept, so
@@ -71,10 +65,8 @@ public class DragControlLeft_old : MonoBehaviour
                     if (Input.GetTouch(touchIndex).phase == TouchPhase.Ended)
                     {
                         myLeftControl.guiTexture.pixelInset = new Rect(-375, -200 + controlLeftY, 200, 200);
-                        int endedDepth = -1;
                         Vector3 endedPosition = myLeftControl.transform.position;
-                        float endedZ = endedDepth;
-                        endedPosition.z = endedZ;
+                        endedPosition.z = -1;
                         myLeftControl.transform.position = endedPosition;
                         controlLeftX = 0;
                     }

@@ -18,14 +18,12 @@ public class DragControlRight : MonoBehaviour {
 	// Use this for initialization
 	public virtual void  Start (){
 		controlRightX = 0;
-		var depthG = -10;
 		Vector3 pos1 = transform.position; 
-		pos1.z = depthG;
+		pos1.z = -10;
 		transform.position = pos1;
 		
-		var depthM = -1;
 		Vector3 pos = myRightControl.transform.position; 
-		pos.z = depthM; 
+		pos.z = -1; 
 		myRightControl.transform.position = pos;
 		
 		screenW = Screen.width;
@@ -49,9 +47,8 @@ public class DragControlRight : MonoBehaviour {
 		if(Input.touches.Length > 0){
 			for(var i = 0; i < Input.touchCount; i ++){
 				if(Input.GetTouch(i).phase == TouchPhase.Ended && Input.GetTouch(i).fingerId == fingerId){
-					var depthM = -1;
 					Vector3 pos1 = myRightControl.transform.position; 
-					pos1.z = depthM; 
+					pos1.z = -1; 
 					myRightControl.transform.position = pos1;
 								
 					controlRightX = 0;
@@ -76,9 +73,8 @@ public class DragControlRight : MonoBehaviour {
 						controlRightY = (float)(controlRightY*200/(screenW/4));
 					myRightControl.guiTexture.pixelInset = new Rect((float)(screenW/6 + (Input.GetTouch(i).position.x - (screenW/2 + screenW/6+screenW/8) )), (float)(-screenH/2.5f + (Input.GetTouch(i).position.y - (screenH/2 + screenW/8-screenH/2.5f) )), (float)(screenW/4), (float)(screenW/4));
 					
-					var depthM = -1;
 					Vector3 pos = myRightControl.transform.position; 
-					pos.z = depthM; 
+					pos.z = -1; 
 					myRightControl.transform.position = pos;
 					}
 				}
