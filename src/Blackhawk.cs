@@ -79,11 +79,11 @@ public class Blackhawk : MonoBehaviour
         audio1.Play();
         // Sensitivities are the saved integer divided by 50, so a saved 50 gives 1.0 and 100 gives
         // 2.0. A missing key reads as 0, which turns that axis off.
-        rollSens = ((float)PlayerPrefs.GetInt("Roll")) / 50f;
-        pitchSens = ((float)PlayerPrefs.GetInt("Pitch")) / 50f;
-        yawSens = ((float)PlayerPrefs.GetInt("Yaw")) / 50f;
+        rollSens = PlayerPrefs.GetInt("Roll") / 50f;
+        pitchSens = PlayerPrefs.GetInt("Pitch") / 50f;
+        yawSens = PlayerPrefs.GetInt("Yaw") / 50f;
         // A saved PhysicsSpeed of 80 gives normal time and 40 gives half speed.
-        Time.timeScale = ((float)PlayerPrefs.GetInt("PhysicsSpeed")) / 80f;
+        Time.timeScale = PlayerPrefs.GetInt("PhysicsSpeed") / 80f;
         modeNumber = PlayerPrefs.GetInt("ModeNumber");
     }
 
@@ -96,7 +96,7 @@ public class Blackhawk : MonoBehaviour
         paused = ButtonPause.paused;
         if (!paused)
         {
-            Time.timeScale = ((float)PlayerPrefs.GetInt("PhysicsSpeed")) / 80f;
+            Time.timeScale = PlayerPrefs.GetInt("PhysicsSpeed") / 80f;
             audio1.mute = false;
         }
         else

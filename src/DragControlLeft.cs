@@ -28,8 +28,8 @@ public class DragControlLeft : MonoBehaviour {
         tempPos.z = -1;
         myLeftControl.transform.position = tempPos;
 
-        screenW = (double)Screen.width ;
-        screenH = (double)Screen.height ;
+        screenW = Screen.width ;
+        screenH = Screen.height ;
         
         // Base is a square screenW/4 wide, left of centre and screenH/2.5 below centre; both sides
         // use width so it stays square.

@@ -28,7 +28,7 @@ public class SmoothFollowClose : MonoBehaviour
     {
         // Unity objects convert to false once destroyed as well as when null, so a missing target
         // leaves the camera where it is.
-        if (!(bool) target) return;
+        if (!target) return;
         
         diffX = target.position.x - mainCamera.transform.position.x; 
         diffY = target.position.y - mainCamera.transform.position.y;
