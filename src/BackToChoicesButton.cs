@@ -64,6 +64,4 @@ public class BackToChoicesButton : MonoBehaviour {
             guiTexture.pixelInset = new Rect(Screen.width/2 - buttonWidth*1.2f, -Screen.height/2 + buttonHeight*0.3f, buttonWidth, buttonHeight);
         }
     }
-    
-    public virtual void Main() {}
 }

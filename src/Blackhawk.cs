@@ -173,8 +173,4 @@ public class Blackhawk : MonoBehaviour
     {
         flying = true;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -22,6 +22,4 @@ public class ButtonClose : MonoBehaviour {
         guiTexture.pixelInset = new Rect(-Screen.width/2, -Screen.height/2 + buttonWidth*3.6f, buttonWidth, buttonWidth);
 
     }
-
- public virtual void Main () {}
 }

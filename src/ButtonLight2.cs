@@ -9,7 +9,4 @@ public class ButtonLight2 : MonoBehaviour {
     }
 
     public virtual void OnMouseUp(){}
-
-
-    public virtual void Main () {}
 }

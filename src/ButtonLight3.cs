@@ -9,7 +9,4 @@ public class ButtonLight3 : MonoBehaviour {
     }
 
     public virtual void OnMouseUp(){}
-
-
-    public virtual void Main () {}
 }

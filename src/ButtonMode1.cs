@@ -9,7 +9,4 @@ public class ButtonMode1 : MonoBehaviour {
     }
 
     public virtual void OnMouseUp(){}
-    
-
-    public virtual void Main () {}
 }

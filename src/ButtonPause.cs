@@ -32,6 +32,4 @@ public class ButtonPause : MonoBehaviour {
         // Square button placed 1.2 widths above the bottom-left corner.
         guiTexture.pixelInset = new Rect(-Screen.width/2, -Screen.height/2 + buttonWidth*1.2f, buttonWidth, buttonWidth);
     }
-
- public virtual void Main () {}
 }

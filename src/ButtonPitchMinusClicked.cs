@@ -46,5 +46,4 @@ public class ButtonPitchMinusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

@@ -46,5 +46,4 @@ public class ButtonPitchPlusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

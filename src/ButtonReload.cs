@@ -31,8 +31,4 @@ public class ButtonReload : MonoBehaviour
         // button widths.
         GetComponent<GUITexture>().pixelInset = new Rect(-Screen.width / 2, -Screen.height / 2 + buttonWidth * 2.4f, buttonWidth, buttonWidth);
     }
-
-    public virtual void Main()
-    {
-    }
 }

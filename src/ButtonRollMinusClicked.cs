@@ -45,5 +45,4 @@ public class ButtonRollMinusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

@@ -45,5 +45,4 @@ public class ButtonRollPlusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

@@ -45,5 +45,4 @@ public class ButtonSpeedMinusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

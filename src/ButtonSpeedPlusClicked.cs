@@ -46,5 +46,4 @@ public class ButtonSpeedPlusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

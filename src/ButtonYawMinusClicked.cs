@@ -45,5 +45,4 @@ public class ButtonYawMinusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

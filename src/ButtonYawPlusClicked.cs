@@ -45,5 +45,4 @@ public class ButtonYawPlusClicked : MonoBehaviour {
             }
         }
 }
-    public virtual void Main () {}
 }

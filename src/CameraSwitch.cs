@@ -48,6 +48,4 @@ public class CameraSwitch : MonoBehaviour {
 	    }
         }
 	}
-    
-	public virtual void Main () { }
 }

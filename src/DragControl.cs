@@ -57,8 +57,4 @@ public class DragControl : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

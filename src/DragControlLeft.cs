@@ -98,6 +98,4 @@ public class DragControlLeft : MonoBehaviour {
 	    }
        }
 	}
-
-	public virtual void Main () { }
 }

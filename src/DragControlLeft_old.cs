@@ -74,8 +74,4 @@ public class DragControlLeft_old : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -81,9 +81,4 @@ public class DragControlRight : MonoBehaviour {
 			}
 		}
 	}
-
-  /// <summary>
-  /// Left empty.
-  /// </summary>
-  public virtual void Main () {}
 }

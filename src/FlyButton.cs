@@ -49,6 +49,4 @@ public class FlyButton : MonoBehaviour {
 			guiTexture.pixelInset = new Rect(-buttonWidth/2, -buttonHeight*4, buttonWidth, buttonHeight);
 			}
 	}
-
-  public virtual void Main () {}
 }

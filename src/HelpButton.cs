@@ -44,6 +44,4 @@ public class HelpButton : MonoBehaviour {
 			guiTexture.pixelInset = new Rect(buttonWidth*1.6f -buttonWidth, -buttonHeight*4, buttonWidth, buttonHeight);
 			}
 	}
-
-  public virtual void Main () {}
 }

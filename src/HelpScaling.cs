@@ -9,6 +9,4 @@ public class HelpScaling : MonoBehaviour {
 		guiTexture.texture = normalTex;
 		guiTexture.pixelInset = new Rect(-Screen.width/2, -Screen.height/2, Screen.width, Screen.height);
 	}
-
-  public virtual void Main () {}
 }

@@ -23,6 +23,4 @@ public class Outline : MonoBehaviour {
 		if(lightNumber == 3)
 			guiTexture.pixelInset = new Rect(122, -3, 156, 156);
 	}
-
-  public virtual void Main () {}
 }

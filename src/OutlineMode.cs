@@ -21,6 +21,4 @@ public class OutlineMode : MonoBehaviour {
 		if(modeNumber == 2)
 			guiTexture.pixelInset = new Rect(33, -3, 156, 156);
 	}
-
-  public virtual void Main () {}
 }

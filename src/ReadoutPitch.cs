@@ -15,6 +15,4 @@ public class ReadoutPitch : MonoBehaviour {
 		// A missing key shows as "0", because GetInt defaults to 0.
 		pitchReadout.text = PlayerPrefs.GetInt("Pitch").ToString();
 	}
-
-  public virtual void Main () {}
 }

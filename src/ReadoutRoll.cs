@@ -15,6 +15,4 @@ public class ReadoutRoll : MonoBehaviour {
 		// A missing key shows as "0", because GetInt defaults to 0.
 		rollReadout.text = PlayerPrefs.GetInt("Roll").ToString();
 	}
-
-  public virtual void Main () {}
 }

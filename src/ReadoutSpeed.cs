@@ -14,6 +14,4 @@ public class ReadoutSpeed : MonoBehaviour {
 		// A missing key shows as "0", because GetInt defaults to 0.
 		physicsSpeedReadout.text = PlayerPrefs.GetInt("PhysicsSpeed").ToString();
 	}
-
-  public virtual void Main () {}
 }

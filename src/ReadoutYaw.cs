@@ -14,6 +14,4 @@ public class ReadoutYaw : MonoBehaviour {
 		// A missing key shows as "0", because GetInt defaults to 0.
 		yawReadout.text = PlayerPrefs.GetInt("Yaw").ToString();
 	}
-
-  public virtual void Main () {}
 }

@@ -44,6 +44,4 @@ public class SettingsButton : MonoBehaviour {
 			guiTexture.pixelInset = new Rect(buttonWidth*-1.6f, -buttonHeight*4, buttonWidth, buttonHeight);
 			}
 	}
-
-  public virtual void Main () {}
 }

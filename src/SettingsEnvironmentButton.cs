@@ -11,6 +11,4 @@ public class SettingsEnvironmentButton : MonoBehaviour {
 	public virtual void  OnMouseDown (){
 	Application.LoadLevel(7);
 	}
-
-  public virtual void Main () {}
 }

@@ -11,6 +11,4 @@ public class SettingsModeButton : MonoBehaviour {
 public virtual void  OnMouseDown (){
 	Application.LoadLevel(9);
 	}
-
-  public virtual void Main () {}
 }

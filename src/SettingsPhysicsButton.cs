@@ -11,6 +11,4 @@ public class SettingsPhysicsButton : MonoBehaviour {
 public virtual void  OnMouseDown (){
 	Application.LoadLevel(8);
 	}
-
-  public virtual void Main () {}
 }

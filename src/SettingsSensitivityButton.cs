@@ -11,6 +11,4 @@ public class SettingsSensitivityButton : MonoBehaviour {
 public virtual void  OnMouseDown (){
 	Application.LoadLevel(6);
 	}
-
-  public virtual void Main () {}
 }

@@ -19,6 +19,4 @@ public class ShadowFollow : MonoBehaviour {
 		pos1.z = z;
 		transform.position = pos1;
 	}
-
-  public virtual void Main () {}
 }
