@@ -70,10 +70,6 @@ public class Blackhawk : MonoBehaviour
 
     public int modeNumber;
 
-    public Blackhawk()
-    {
-    }
-
     public virtual void Start()
     {
         audio1.Play();

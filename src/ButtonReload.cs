@@ -10,10 +10,6 @@ public class ButtonReload : MonoBehaviour
 
     public int levelNo;
 
-    public ButtonReload()
-    {
-    }
-
     /// <summary>
     /// levelNo holds the scene that was loaded at Start, so this reloads the current level.
     /// </summary>

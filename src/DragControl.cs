@@ -20,10 +20,6 @@ public class DragControl : MonoBehaviour
 
     public float controlRightY;
 
-    public DragControl()
-    {
-    }
-
     public virtual void Start()
     {
         // The pad goes to z -2 and the left control to z -1, so the two GUI elements always layer

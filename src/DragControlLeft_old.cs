@@ -18,14 +18,6 @@ public class DragControlLeft_old : MonoBehaviour
     [NonSerialized]
     public static float controlLeftY;
 
-    public DragControlLeft_old()
-    {
-    }
-
-    static DragControlLeft_old()
-    {
-    }
-
     public virtual void Start()
     {
         Vector3 ownPosition = transform.position;

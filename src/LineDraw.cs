@@ -7,8 +7,6 @@ public class LineDraw : MonoBehaviour
     /// <summary>
     /// Start and Update are empty, so this component has no effect at runtime.
     /// </summary>
-    public LineDraw()
-    {}
     public void Start()
     {
     }

@@ -21,8 +21,6 @@ public class SmoothFollowClose : MonoBehaviour
     public GUIText myGui;
     
     public Transform target;
-    public SmoothFollowClose()
-    {}
 
     public void Update()
     {

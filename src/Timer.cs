@@ -11,9 +11,6 @@ public class Timer : MonoBehaviour
     [NonSerialized]
     public static bool iterate;
 
-    public Timer() 
-    {}
-
     public void Start()
     {
         period = 0.2f;
