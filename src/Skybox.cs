@@ -1,40 +1,42 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Skybox : UnityEngine.MonoBehaviour {
+public class Skybox : MonoBehaviour {
     public int lightNumber;
-    public UnityEngine.Material desertMat;
-    public UnityEngine.Material middayMat;
-    public UnityEngine.Material nosunMat;
+    public Material desertMat;
+    public Material middayMat;
+    public Material nosunMat;
     /// <summary>
     /// Runs once, so a change to the saved value is not picked up until this component starts
     /// again.
     /// </summary>
     public void Start() {
-        lightNumber = UnityEngine.PlayerPrefs.GetInt("LightNumber");
+        lightNumber = PlayerPrefs.GetInt("LightNumber");
         // GetInt returns 0 when the key was never saved, so desert is the default; values above 3
         // leave sky and light unchanged.
         if (lightNumber == 0) lightNumber = 1;
         if (lightNumber == 1) {
-            UnityEngine.RenderSettings.skybox = desertMat;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
-            UnityEngine.Quaternion rotation = transform.rotation;
+            RenderSettings.skybox = desertMat;
+            transform.position = new Vector3(61f, 10f, -824f);
+            Quaternion rotation = transform.rotation;
             // The Euler angles set the sun direction; the position is the same in every mood.
-            rotation.eulerAngles = new UnityEngine.Vector3(20.5f, 216.2f, 328.13f);
+            rotation.eulerAngles = new Vector3(20.5f, 216.2f, 328.13f);
             transform.rotation = rotation;
             light.intensity = 0.8f;
         }
         if (lightNumber == 2) {
-            UnityEngine.RenderSettings.skybox = middayMat;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
-            UnityEngine.Quaternion rotation = transform.rotation;
-            rotation.eulerAngles = new UnityEngine.Vector3(55.37f, 289.0483f, 287.0984f);
+            RenderSettings.skybox = middayMat;
+            transform.position = new Vector3(61f, 10f, -824f);
+            Quaternion rotation = transform.rotation;
+            rotation.eulerAngles = new Vector3(55.37f, 289.0483f, 287.0984f);
             transform.rotation = rotation;
             light.intensity = 0.7f;
         }
         if (lightNumber == 3) {
-            UnityEngine.RenderSettings.skybox = nosunMat;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
-            UnityEngine.Quaternion rotation = transform.rotation;
-            rotation.eulerAngles = new UnityEngine.Vector3(66.06f, 180f, 180f);
+            RenderSettings.skybox = nosunMat;
+            transform.position = new Vector3(61f, 10f, -824f);
+            Quaternion rotation = transform.rotation;
+            rotation.eulerAngles = new Vector3(66.06f, 180f, 180f);
             transform.rotation = rotation;
             light.intensity = 0.5f;
         }

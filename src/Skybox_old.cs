@@ -1,22 +1,24 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Skybox_old : UnityEngine.MonoBehaviour {
+public class Skybox_old : MonoBehaviour {
     public int lightNumber;
-    public UnityEngine.GameObject sbDesert;
-    public UnityEngine.GameObject sbMidday;
-    public UnityEngine.GameObject sbNoSun;
+    public GameObject sbDesert;
+    public GameObject sbMidday;
+    public GameObject sbNoSun;
     /// <summary>
     /// Each mood is its own sky object: exactly one is placed at y = -14500 and the other two at
     /// -35000.
     /// </summary>
     public void Start() {
-        lightNumber = UnityEngine.PlayerPrefs.GetInt("LightNumber");
+        lightNumber = PlayerPrefs.GetInt("LightNumber");
         // A missing key reads as 0, so desert is the default; values above 3 move nothing and
         // leave the light as placed.
         if (lightNumber == 0) lightNumber = 1;
         // Vector3 is a struct, so localPosition is copied, its y changed, then written back.
         // Assigning transform.localPosition.y directly does not compile.
-        UnityEngine.Vector3 position;
-        UnityEngine.Quaternion rotation;
+        Vector3 position;
+        Quaternion rotation;
         if (lightNumber == 1) {
             position = sbDesert.transform.localPosition;
             position.y = -14500f;
@@ -27,11 +29,11 @@ public class Skybox_old : UnityEngine.MonoBehaviour {
             position = sbNoSun.transform.localPosition;
             position.y = -35000f;
             sbNoSun.transform.localPosition = position;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
+            transform.position = new Vector3(61f, 10f, -824f);
             // The rotation follows the same rule: eulerAngles is set on a copy, then the copy is
             // assigned.
             rotation = transform.rotation;
-            rotation.eulerAngles = new UnityEngine.Vector3(20.5f, 216.2f, 328.13f);
+            rotation.eulerAngles = new Vector3(20.5f, 216.2f, 328.13f);
             transform.rotation = rotation;
             light.intensity = 0.8f;
         }
@@ -45,9 +47,9 @@ public class Skybox_old : UnityEngine.MonoBehaviour {
             position = sbNoSun.transform.localPosition;
             position.y = -35000f;
             sbNoSun.transform.localPosition = position;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
+            transform.position = new Vector3(61f, 10f, -824f);
             rotation = transform.rotation;
-            rotation.eulerAngles = new UnityEngine.Vector3(47.84818f, 220f, 11.04f);
+            rotation.eulerAngles = new Vector3(47.84818f, 220f, 11.04f);
             transform.rotation = rotation;
             light.intensity = 0.7f;
         }
@@ -61,9 +63,9 @@ public class Skybox_old : UnityEngine.MonoBehaviour {
             position = sbNoSun.transform.localPosition;
             position.y = -14500f;
             sbNoSun.transform.localPosition = position;
-            transform.position = new UnityEngine.Vector3(61f, 10f, -824f);
+            transform.position = new Vector3(61f, 10f, -824f);
             rotation = transform.rotation;
-            rotation.eulerAngles = new UnityEngine.Vector3(66.06f, 180f, 180f);
+            rotation.eulerAngles = new Vector3(66.06f, 180f, 180f);
             transform.rotation = rotation;
             light.intensity = 0.5f;
         }

@@ -1,7 +1,9 @@
+using UnityEngine;
+
 [System.Serializable]
-[UnityEngine.AddComponentMenu("Camera-Control/Smooth Look At")]
-public class SmoothLookAtClose : UnityEngine.MonoBehaviour {
-    public UnityEngine.Transform target;
+[AddComponentMenu("Camera-Control/Smooth Look At")]
+public class SmoothLookAtClose : MonoBehaviour {
+    public Transform target;
     public float damping;
     public bool smooth;
     public double diffX;
@@ -15,14 +17,14 @@ public class SmoothLookAtClose : UnityEngine.MonoBehaviour {
     public void LateUpdate() {
         if (target) {
             if (smooth) {
-                UnityEngine.Quaternion rotation = UnityEngine.Quaternion.LookRotation(target.position - transform.position);
+                Quaternion rotation = Quaternion.LookRotation(target.position - transform.position);
                 // At 60 fps with damping 6 the factor is 0.1, so each frame closes a tenth of the
                 // remaining angle.
-                transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, rotation, UnityEngine.Time.deltaTime * damping);
+                transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
             } else transform.LookAt(target);
             diffX = target.position.x - transform.position.x;
             diffZ = target.position.z - transform.position.z;
-            dist = (int)UnityEngine.Mathf.Sqrt((float)(diffX * diffX + diffZ * diffZ));
+            dist = (int)Mathf.Sqrt((float)(diffX * diffX + diffZ * diffZ));
             // Distance is horizontal only and truncated to int. The check avoids division by zero,
             // and 100 / 30 gives 3.33.
             if (dist > 0) camera.fieldOfView = 100f / dist;
