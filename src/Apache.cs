@@ -73,7 +73,7 @@ public class Apache : MonoBehaviour
         pitch = transform.eulerAngles.x;
         // Folds the 0–360 Euler angle into a signed value: 350 becomes 10 and 10 becomes -10, so
         // the two sides of level have opposite signs.
-        if (!(pitch <= 180)) pitch = 360 - pitch; else pitch = 0 - pitch;
+        if (pitch > 180) pitch = 360 - pitch; else pitch = 0 - pitch;
 
         // Control torques scale with airspeed, so at rest the sticks do nothing. Any other mode
         // number applies no stick input and keeps the last throttle.

@@ -108,7 +108,7 @@ public class Blackhawk : MonoBehaviour
         // eulerAngles.x is in [0, 360). This maps it to a signed value: 350 becomes 10 and 10
         // becomes -10.
         pitch = transform.eulerAngles.x;
-        if (!(pitch <= 180))
+        if (pitch > 180)
         {
             pitch = 360 - pitch;
         }
